@@ -1,0 +1,15 @@
+using UnityEngine;
+
+namespace sniper
+{
+	public class MainMenuScript : MonoBehaviour
+	{
+		void Start ()
+		{
+		}
+		
+		void Update ()
+		{
+		}
+	}
+}
