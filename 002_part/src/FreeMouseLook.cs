@@ -4,6 +4,11 @@ using UnityEngine;
 [Serializable]
 public partial class FreeMouseLook : MonoBehaviour
 {
+    public float sensityX, sensityY, minX, maxX, minY, maxY, minFov, maxFov, sensitivity;
+
+    // The turn summed so far.
+    private float rotaX, rotaY;
+
     public FreeMouseLook()
     {
         sensityX = 0.8f;

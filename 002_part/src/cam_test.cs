@@ -4,6 +4,14 @@ using UnityEngine;
 [Serializable]
 public partial class cam_test : MonoBehaviour
 {
+    public float sensityX, sensityY, minX, maxX, minY, maxY, minFov, maxFov, sensitivity;
+
+    // The turn summed so far.
+    private float rotaX, rotaY;
+
+    // The object to turn, set in the scene.
+    public Component GameObject;
+
     public cam_test()
     {
         sensityX = 0.7f;
