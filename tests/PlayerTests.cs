@@ -10,14 +10,9 @@ namespace tests
 	/// </summary>
 	public class PlayerTests : Fresh
 	{
-		static GameObject Find(string name)
-		{
-			return GameObject.Find(name);
-		}
-
 		static string Text(string name)
 		{
-			return Find(name).GetComponent<TextMesh>().text;
+			return GameObject.Find(name).GetComponent<TextMesh>().text;
 		}
 
 		static void AssertScene(string name)
@@ -32,9 +27,9 @@ namespace tests
 			Command("wait 2.9");
 			Command("press Fire1");
 			AssertScene("Sniper_OPENING");
-			Assert.Equal(Color.white, Find("Start").renderer.material.color);
+			Assert.Equal(Color.white, GameObject.Find("Start").renderer.material.color);
 			Command("wait 0.5");
-			Assert.Equal(Color.red, Find("Start").renderer.material.color);
+			Assert.Equal(Color.red, GameObject.Find("Start").renderer.material.color);
 			AssertScene("Sniper_OPENING");
 			Command("wait 0.8");
 			AssertScene("Sniper_GAME1");
@@ -56,10 +51,10 @@ namespace tests
 		public void GazeMenuLoadsTheGameOrMainAfterAimingForLongEnough()
 		{
 			Command("load MAIN");
-			GameObject loadView = Find("OpenScript_sniper").GetComponent<OpenScript_sniper>().loadView;
+			GameObject loadView = GameObject.Find("OpenScript_sniper").GetComponent<OpenScript_sniper>().loadView;
 			Command("head -22 0 0");
 			Command("wait 1");
-			Assert.Equal(Color.red, Find("GAME").renderer.material.color);
+			Assert.Equal(Color.red, GameObject.Find("GAME").renderer.material.color);
 			Assert.False(loadView.activeSelf);
 			Command("wait 0.2");
 			Assert.True(loadView.activeSelf);
@@ -67,11 +62,11 @@ namespace tests
 
 			// Aim carries over from GAME to MAIN: 0.6 s on each loads MAIN.
 			Command("load MAIN");
-			GameObject main = Find("MAIN");
+			GameObject main = GameObject.Find("MAIN");
 			Command("wait 0.6");
 			Command("head 22 0 0");
 			Command("wait 0.6");
-			Assert.NotSame(main, Find("MAIN"));
+			Assert.NotSame(main, GameObject.Find("MAIN"));
 			AssertScene("MAIN");
 		}
 
@@ -87,8 +82,8 @@ namespace tests
 			Assert.Equal("1", Text("mission_cnt"));
 			Assert.Equal("179.0", Text("time"));
 			Command("wait 2.1");
-			Assert.Null(Find("stage").GetComponent<TextMesh>());
-			Assert.Null(Find("mission_cnt").GetComponent<TextMesh>());
+			Assert.Null(GameObject.Find("stage").GetComponent<TextMesh>());
+			Assert.Null(GameObject.Find("mission_cnt").GetComponent<TextMesh>());
 
 			Score.kill = 1;
 			Command("wait 0.05");
@@ -124,7 +119,7 @@ namespace tests
 			AssertScene("Sniper_FAIL");
 		}
 
-		static GameObject[] Enemies(string name = "enemy(Clone)")
+		static GameObject[] Named(string name = "enemy(Clone)")
 		{
 			return Host.objects.Where(o => o.name == name).ToArray();
 		}
@@ -145,7 +140,7 @@ namespace tests
 		{
 			stage_manager.stage_in_screen = stage;
 			Command("load Sniper_GAME" + (stage + 1));
-			Find("respawn_enemy").GetComponent<respawn_enemy>().enemy_amount_max = enemies;
+			GameObject.Find("respawn_enemy").GetComponent<respawn_enemy>().enemy_amount_max = enemies;
 			Command("wait 0.05");
 			timer.Player_timer = 10000;
 		}
@@ -155,9 +150,9 @@ namespace tests
 		{
 			LoadStage(1, 3);
 			Command("wait 200");
-			Assert.Equal(3, Enemies().Length);
+			Assert.Equal(3, Named().Length);
 			Assert.Equal(3, enemy_cnt.enemy_amount);
-			Assert.All(Enemies(), e => Assert.InRange(e.GetComponent<enemy_move>().speed, 0.2f, 0.5f));
+			Assert.All(Named(), e => Assert.InRange(e.GetComponent<enemy_move>().speed, 0.2f, 0.5f));
 			Assert.Equal(0.5f, enemy_move.enemy_move_speed_max);
 		}
 
@@ -165,8 +160,8 @@ namespace tests
 		public void AnEnemyTurnsAtEndAndAtStart()
 		{
 			LoadStage(0, 1);
-			Until(() => Enemies().Length == 1, 40);
-			Transform enemy = Enemies()[0].transform;
+			Until(() => Named().Length == 1, 40);
+			Transform enemy = Named()[0].transform;
 			Command("wait 0.02");
 			Assert.Equal(-1, (enemy.rotation * Vector3.forward).x, 3);
 			Until(() => (enemy.rotation * Vector3.forward).x > 0, 150);
@@ -197,22 +192,22 @@ namespace tests
 		public void AShotTurnsAReturningEnemy()
 		{
 			LoadStage(0, 1);
-			Until(() => Enemies().Length == 1, 40);
-			GameObject enemy = Enemies()[0];
+			Until(() => Named().Length == 1, 40);
+			GameObject enemy = Named()[0];
 			Until(() => (enemy.transform.rotation * Vector3.forward).x > 0, 150);
 			Shoot(enemy, () => (enemy.transform.rotation * Vector3.forward).x < 0);
 			Assert.Contains(enemy, Host.objects);
-			Assert.Empty(Enemies("enemy_att(Clone)"));
+			Assert.Empty(Named("enemy_att(Clone)"));
 		}
 
 		[Fact]
 		public void AShotSwapsAnOutgoingEnemyForItsAttackerWhichCostsOneHpEveryTenSeconds()
 		{
 			LoadStage(0, 1);
-			Until(() => Enemies().Length == 1, 40);
-			GameObject enemy = Enemies()[0];
-			Shoot(enemy, () => Enemies().Length == 0);
-			GameObject attacker = Assert.Single(Enemies("enemy_att(Clone)"));
+			Until(() => Named().Length == 1, 40);
+			GameObject enemy = Named()[0];
+			Shoot(enemy, () => Named().Length == 0);
+			GameObject attacker = Assert.Single(Named("enemy_att(Clone)"));
 			Assert.Equal(enemy.transform.position.x, attacker.transform.position.x, 3);
 			Command("wait 4.9");
 			Assert.Equal(20, Player_HP.HP);
@@ -229,10 +224,10 @@ namespace tests
 		public void ABombExplodesAtTheGround()
 		{
 			LoadStage(0, 1);
-			Until(() => Enemies("bomb(Clone)").Length == 1, 80);
-			GameObject bomb = Enemies("bomb(Clone)")[0];
+			Until(() => Named("bomb(Clone)").Length == 1, 80);
+			GameObject bomb = Named("bomb(Clone)")[0];
 			Until(() => !Host.objects.Contains(bomb), 9);
-			GameObject explosion = Assert.Single(Enemies("explosion(Clone)"));
+			GameObject explosion = Assert.Single(Named("explosion(Clone)"));
 			Assert.InRange(explosion.transform.position.y, -0.5f, 0);
 		}
 

@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine (which can't be had here): ray casts against the collider boxes.
-using System.Linq;
-
 namespace UnityEngine
 {
 	public static class Physics
@@ -11,7 +9,7 @@ namespace UnityEngine
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
 		{
 			hitInfo = new RaycastHit();
-			foreach (Collider collider in Host.objects.Where(o => o.active).SelectMany(o => o.components.OfType<Collider>()))
+			foreach (Collider collider in Host.Colliders())
 			{
 				float entry = collider.Entry(ray);
 				if (entry <= distance)
