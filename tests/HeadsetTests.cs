@@ -37,13 +37,18 @@ namespace tests
 		public void SniperModeTurnsByATenthOfTheChangeSinceTheLastSample()
 		{
 			Transform view = TrackedCamera();
+			Command("head 90 0 0");
+			Command("wait 0.02");
 			zoom_center.Mode = zoom_center.SniperMode.Sniper;
+			// The turns are taken in the world's axes, as the head makes them.
+			Command("head 90 10 0");
 			Command("wait 0.02");
-			Command("head 40 0 0");
+			AssertAngles(-1, 90, 0, view.localEulerAngles);
+			Command("head 130 10 0");
 			Command("wait 0.02");
-			AssertAngles(0, 4, 0, view.localEulerAngles);
+			AssertAngles(-1, 94, 0, view.localEulerAngles);
 			Command("wait 0.1");
-			AssertAngles(0, 4, 0, view.localEulerAngles);
+			AssertAngles(-1, 94, 0, view.localEulerAngles);
 		}
 
 		[Fact]

@@ -60,12 +60,10 @@ namespace tests
 			Assert.True(loadView.activeSelf);
 			AssertScene("Sniper_GAME1");
 
-			// Aim carries over from GAME to MAIN: 0.6 s on each loads MAIN.
 			Command("load MAIN");
 			GameObject main = GameObject.Find("MAIN");
-			Command("wait 0.6");
 			Command("head 22 0 0");
-			Command("wait 0.6");
+			Command("wait 1.2");
 			Assert.NotSame(main, GameObject.Find("MAIN"));
 			AssertScene("MAIN");
 		}
@@ -260,6 +258,14 @@ namespace tests
 			Command("load Sniper_FAIL");
 			Command("press Fire2");
 			AssertScene("Sniper_OPENING");
+
+			// A new run from the title starts at stage 1 with no totals.
+			ending_manager.All_kill_cnt = 1;
+			Command("wait 3");
+			Command("press Fire1");
+			Command("wait 0.05");
+			Assert.Equal("Stage 1", Text("stage"));
+			Assert.Equal(0, ending_manager.All_kill_cnt);
 		}
 
 		[Fact]
@@ -282,9 +288,13 @@ namespace tests
 			Command("wait 0.8");
 			AssertScene("Sniper_OPENING");
 
+			// Moving the gaze from Main to Exit starts the count again.
 			Command("load Sniper_ENDING");
+			Command("wait 4");
 			Command("head 22 0 0");
-			Command("wait 4.2");
+			Command("wait 0.5");
+			Assert.False(Host.quit);
+			Command("wait 0.7");
 			Assert.True(Host.quit);
 		}
 	}

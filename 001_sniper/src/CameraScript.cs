@@ -26,7 +26,7 @@ namespace sniper
 				// moves slower than the head.
 				Quaternion diff = quaternion * Quaternion.Inverse (oldq);
 				Quaternion diff2 = Quaternion.Slerp (Quaternion.identity, diff, 0.1f);
-				transform.rotation = transform.rotation * diff2;
+				transform.rotation = diff2 * transform.rotation;
 				Debug.LogError ("unity diff : ( "+diff2.x+" , "+diff2.y+" , "+diff2.z+" , "+diff2.w+") ~~~~~~~~~~~~~~~~~~~~~~");
 			}
 

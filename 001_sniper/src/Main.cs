@@ -39,7 +39,7 @@ namespace sniper
 			}
 			// Checked before the fade-in test; since _time is zeroed, the new phase isn't ended in
 			// the same frame.
-			if(_time >= FadeIn_Time  && FadeOut_ing)
+			if(_time >= FadeOut_Time && FadeOut_ing)
 			{
 				_time = 0;
 				FadeOut_ing = false;

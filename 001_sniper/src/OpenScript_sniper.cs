@@ -47,7 +47,6 @@ namespace sniper
 			RaycastHit hit;
 			hit = new RaycastHit ();
 			
-			// A miss changes nothing, so aimTime and the selection keep their values.
 			if (Physics.Raycast (ray, out hit, 100)) // 조준 ray 이벤트
 			{
 				if(hit.collider.name == "GAME") // GAME 메뉴와 충돌이 일어났다면
@@ -56,10 +55,10 @@ namespace sniper
 					Debug.Log ("Hit Name : " + hit.collider.name);
 					
 					Game.renderer.material.color = Color.red; //충돌이 일어나는 Object 칼라 변경
+					if (selectMenu != MENUSEL.GAME)
+						aimTime = 0;
 					selectMenu = MENUSEL.GAME; // Enum 변수 GAME로 변경
 					
-					// Not reset when the gaze moves straight from GAME to MAIN, so aim time
-					// carries over.
 					aimTime += Time.deltaTime; // aimTime 체크
 				}
 				else if(hit.collider.name == "MAIN") // MAIN 메뉴와 충돌이 일어났다면
@@ -68,6 +67,8 @@ namespace sniper
 					Debug.Log ("Hit Name : " + hit.collider.name);
 					
 					this.Main.renderer.material.color = Color.red; //충돌이 일어나는 Object 칼라 변경
+					if (selectMenu != MENUSEL.MAIN)
+						aimTime = 0;
 					selectMenu = MENUSEL.MAIN; // Enum 변수 MAIN로 변경
 					
 					aimTime += Time.deltaTime; // aimTime 체크
@@ -80,6 +81,11 @@ namespace sniper
 					
 					aimTime = 0; // aimTime 초기값으로 설정
 				}
+			}
+			else
+			{
+				selectMenu = MENUSEL.NONE;
+				aimTime = 0;
 			}
 				
 			// Stays true once passed; removing this script in NewScene stops another load from

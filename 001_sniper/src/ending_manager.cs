@@ -55,7 +55,6 @@ public class ending_manager : MonoBehaviour {
 		if (StartDelay >= 3.0f) {
 				Ray ray = ViewCamra.ViewportPointToRay (new Vector3 (0.5f, 0.5f, 0.0f));
 				RaycastHit rayhit = new RaycastHit ();
-				// When the ray hits nothing, selection and aimTime keep their last values.
 				if (Physics.Raycast (ray, out rayhit, 100)) {
 						Debug.Log ("Hit Name : " + rayhit.collider.name);
 							// Aiming at Main resets the stage index so a later retry starts from
@@ -64,11 +63,15 @@ public class ending_manager : MonoBehaviour {
 									stage_manager.stage_in_screen = 0;
 									mainText.renderer.material.color = Color.red;
 									exitText.renderer.material.color = Color.white;
+									if (selectMenu != MENUSEL.MAIN)
+											aimTime = 0.0f;
 									selectMenu = MENUSEL.MAIN;
 									aimTime += Time.deltaTime;
 							} else if (rayhit.collider.name == "Exit") {
 									mainText.renderer.material.color = Color.white;
 									exitText.renderer.material.color = Color.red;
+									if (selectMenu != MENUSEL.EXIT)
+											aimTime = 0.0f;
 									selectMenu = MENUSEL.EXIT;
 									aimTime += Time.deltaTime;
 							} else {
@@ -77,10 +80,13 @@ public class ending_manager : MonoBehaviour {
 									selectMenu = MENUSEL.NONE;
 									aimTime = 0.0f;
 							}
+				} else {
+						selectMenu = MENUSEL.NONE;
+						aimTime = 0.0f;
 				}
 			
 				// A target must be held for 1.1 seconds of continuous gaze; looking at anything
-				// else resets the count.
+				// else, or at nothing, resets the count.
 				if (aimTime >= 1.1f) {
 						if (selectMenu == MENUSEL.MAIN) {
 							loadView.SetActive(true);

@@ -27,6 +27,9 @@ public class opening_manager : MonoBehaviour {
 		aimTime = 0.0f;
 		selectMenu = MENUSEL.NONE;
 		StartDelay = 0f;
+		// A run started from the title begins at stage 1 with no totals.
+		stage_manager.stage_in_screen = 0;
+		ending_manager.All_kill_cnt = ending_manager.All_score = ending_manager.All_Time = 0;
 	}
 	
 	void Update () {
@@ -59,8 +62,13 @@ public class opening_manager : MonoBehaviour {
 					aimTime = 0.0f;
 				}
 			}
+			else {
+				selectMenu = MENUSEL.NONE;
+				aimTime = 0.0f;
+			}
 			
-			// Gaze must rest on Start for 1.1 seconds in a row; any other hit resets the count.
+			// Gaze must rest on Start for 1.1 seconds in a row; any other hit or a miss resets the
+			// count.
 			if(aimTime >= 1.1f){
 				if(selectMenu == MENUSEL.START){
 					loadView.SetActive(true);

@@ -68,7 +68,7 @@ public class stage_manager : MonoBehaviour {
 			Application.LoadLevel("Sniper_ENDING");
 			
 		}
-		// Checked every frame, so each frame with zero HP or time starts another load.
+		// Checked every frame; NewScene removes this script, so the load starts once.
 		if ((Player_HP.HP <= 0.0f || timer.Player_timer <= 0.0f)) {
 			StartCoroutine(NewScene("Sniper_FAIL"));
 		}
@@ -78,6 +78,7 @@ public class stage_manager : MonoBehaviour {
 	IEnumerator NewScene(string levelname){
 		AsyncOperation async = Application.LoadLevelAsync(levelname);
 		loadView.SetActive(true);
+		Destroy (this);
 		yield return async;
 	}
 	IEnumerator failScene(string levelname){
