@@ -21,7 +21,7 @@ namespace player
 			Add("Sniper_CLEAR", Clear);
 			Add("Sniper_FAIL", Fail);
 			Add("Sniper_ENDING", Ending);
-			Add("part", Part);
+			Add("mouselook", MouseLook);
 		}
 
 		static void Add(string name, Action build)
@@ -123,7 +123,7 @@ namespace player
 			manager.loadView = LoadView();
 		}
 
-		static void Part()
+		static void MouseLook()
 		{
 			new GameObject("FreeMouseLook").AddComponent<FreeMouseLook>();
 			GameObject reverse = new GameObject("cam_reverse");
