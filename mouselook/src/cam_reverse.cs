@@ -44,6 +44,6 @@ public partial class cam_reverse : MonoBehaviour
         // Yaw stops the same way at ±90 degrees.
         rotaX = Mathf.Clamp(rotaX, minX, maxX);
 
-        ((Component) GameObject).transform.localEulerAngles = new Vector3(-rotaY, rotaX, 0);
+        GameObject.transform.localEulerAngles = new Vector3(-rotaY, rotaX, 0);
     }
 }

@@ -41,7 +41,7 @@ public partial class cam_test : MonoBehaviour
         rotaX += Input.GetAxis("Mouse X") * sensityX;
 
 
-        ((Component) GameObject).transform.localEulerAngles = new Vector3(-rotaY, rotaX - 180, 0);
+        GameObject.transform.localEulerAngles = new Vector3(-rotaY, rotaX - 180, 0);
 
         var fov = Camera.main.fieldOfView;
         fov += Input.GetAxis("Mouse ScrollWheel") * sensitivity;

@@ -1,4 +1,3 @@
-using System.Net.Sockets;
 using UnityEngine;
 
 namespace sniper
@@ -54,22 +53,22 @@ namespace sniper
 
 		static float getQuaternionX ()
 		{
-			return (float)jc.CallStatic<float> ("FXSensorGetQuaternionX");
+			return jc.CallStatic<float> ("FXSensorGetQuaternionX");
 		}
 
 		static float getQuaternionY ()
 		{
-			return (float)jc.CallStatic<float> ("FXSensorGetQuaternionY");
+			return jc.CallStatic<float> ("FXSensorGetQuaternionY");
 		}
 
 		static float getQuaternionZ ()
 		{
-			return (float)jc.CallStatic<float> ("FXSensorGetQuaternionZ");
+			return jc.CallStatic<float> ("FXSensorGetQuaternionZ");
 		}
 
 		static float getQuaternionW ()
 		{
-			return (float)jc.CallStatic<float> ("FXSensorGetQuaternionW");
+			return jc.CallStatic<float> ("FXSensorGetQuaternionW");
 		}
 
 		static void resetTap ()
@@ -79,7 +78,7 @@ namespace sniper
 
 		static bool IsSingleTapped ()
 		{
-			return (bool)jc.CallStatic<bool> ("FXSensorIsSingleTapped");
+			return jc.CallStatic<bool> ("FXSensorIsSingleTapped");
 		}
 
 		static void resetYaw ()

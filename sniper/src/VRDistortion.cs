@@ -1,4 +1,3 @@
-using System.Net.Sockets;
 using UnityEngine;
 
 /// <summary>
@@ -67,37 +66,37 @@ public class VRDistortion : MonoBehaviour
 
 	static float K0 ()
 	{
-		return (float)jc.CallStatic<float> ("getK0");
+		return jc.CallStatic<float> ("getK0");
 	}
 
 	static float K1 ()
 	{
-		return (float)jc.CallStatic<float> ("getK1");
+		return jc.CallStatic<float> ("getK1");
 	}
 
 	static float K2 ()
 	{
-		return (float)jc.CallStatic<float> ("getK2");
+		return jc.CallStatic<float> ("getK2");
 	}
 
 	static float DistortionOffset ()
 	{
-		return (float)jc.CallStatic<float> ("getDistortionOffset");
+		return jc.CallStatic<float> ("getDistortionOffset");
 	}
 
 	static float DistortionScale ()
 	{
-		return (float)jc.CallStatic<float> ("getDistortionScale");
+		return jc.CallStatic<float> ("getDistortionScale");
 	}
 
 	static float ScreenSizeScale ()
 	{
-		return (float)jc.CallStatic<float> ("getScreenSizeScale");
+		return jc.CallStatic<float> ("getScreenSizeScale");
 	}
 
 	static float Aspect ()
 	{
-		return (float)jc.CallStatic<float> ("getAspect");
+		return jc.CallStatic<float> ("getAspect");
 	}
 
 	void OnPreRender ()
