@@ -28,7 +28,6 @@ namespace sniper
 		void Start ()
 		{
 			selectMenu = MENUSEL.NONE;
-			selectMenu = MENUSEL.NONE;
 
 			aimTime = 0;
 			
