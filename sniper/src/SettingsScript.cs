@@ -9,7 +9,7 @@ public class SettingsScript : MonoBehaviour
 		// When set, the screen never dims or locks while this scene runs.
 		if (screenNeverSleep)
 		{
-			Screen.sleepTimeout = -1; // #define SLEEP_TIMEOUT_NEVER_SLEEP        (-1)
+			Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		}
 	}
 }
