@@ -17,7 +17,7 @@ namespace sniper
 			}
 		}
 		
-		private Shader shaderName;
+		private Shader shader;
 		
 		void Start()
 		{
@@ -39,8 +39,8 @@ namespace sniper
 			
 			if (gameObject.GetComponent < MeshRenderer > () != null)
 			{
-				shaderName = Shader.Find ("Unlit/Transparent");
-				renderer.material = new Material(shaderName);
+				shader = Shader.Find ("Unlit/Transparent");
+				renderer.material = new Material(shader);
 				renderer.material.mainTexture = flareTexture_Enemy_hit[0];
 			}
 		}

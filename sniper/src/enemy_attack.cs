@@ -49,8 +49,8 @@ public class enemy_attack : MonoBehaviour {
 
 		// The int overload excludes the upper bound, so this is always 1 and every attack costs 1
 		// HP.
-		int player_enemy = Random.Range (1, 2);
-        if (player_enemy == 1)
+		int is_hit = Random.Range (1, 2);
+        if (is_hit == 1)
         {
 			audio.Play ();
            Player_HP.HP --;
