@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class FreeMouseLook : MonoBehaviour
+public class FreeMouseLook : MonoBehaviour
 {
     public float sensityX, sensityY, minX, maxX, minY, maxY, minFov, maxFov, sensitivity;
 

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class cam_reverse : MonoBehaviour
+public class cam_reverse : MonoBehaviour
 {
     public float sensityX, sensityY, minX, maxX, minY, maxY, minFov, maxFov, sensitivity;
 

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class cam_test : MonoBehaviour
+public class cam_test : MonoBehaviour
 {
     public float sensityX, sensityY, minX, maxX, minY, maxY, minFov, maxFov, sensitivity;
 
